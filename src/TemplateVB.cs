@@ -41,7 +41,7 @@ this.Write("\")> \r\n");
 
 #line 20 "D:\Projects\Seltevik.Builder-Tools.MkVersion\Templates\VBAsm-Template.tt"
 
-    this.Write("<Assembly: AssemblyCopyright(\"Copyright (C)");
+    this.Write("<Assembly: AssemblyCopyright(\"Copyright (C) ");
     this.Write(this.ToStringHelper.ToStringWithCulture(System.DateTime.Now.ToString("yyyy")));
     this.Write(" "); this.Write(this.ToStringHelper.ToStringWithCulture(m_fields.CompanyName)); this.Write(" - All Rights Reserved\")> "); 
 

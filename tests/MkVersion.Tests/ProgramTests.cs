@@ -50,7 +50,7 @@ namespace seltevik.build.tools.Tests
             Assert.Contains("<Assembly: AssemblyVersion(\"1.2.3.0\")> \r\n<Assembly: AssemblyFileVersion(\"1.2.3.4\")> \r\n", text);
 
             text = Run("default.vb", "1.2.3.4", "--company", "Acme");
-            Assert.Contains("<Assembly: AssemblyCopyright(\"Copyright (C)" + DateTime.Now.Year + " Acme - All Rights Reserved\")> ", text);
+            Assert.Contains("<Assembly: AssemblyCopyright(\"Copyright (C) " + DateTime.Now.Year + " Acme - All Rights Reserved\")> ", text);
         }
 
         [Fact]
