@@ -1,4 +1,3 @@
-using System;
 namespace seltevik.build.tools
 {
     using System;
